@@ -189,6 +189,37 @@ namespace ImageUploaderControlLibrary {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+        
+        public void Finalize()
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IThumbnailEvents_SinkHelper srcItfSinkHelper = ((_IThumbnailEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+				  }
+				  Marshal.ReleaseComObject(m_ConnectionPoint);
+				  m_ConnectionPoint = null;
+				  m_aEventSinkHelpers = null;
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
     }
 
 
@@ -291,6 +322,37 @@ namespace ImageUploaderControlLibrary {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+        
+        public void Finalize()
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IShellComboBoxEvents_SinkHelper srcItfSinkHelper = ((_IShellComboBoxEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+				  }
+				  Marshal.ReleaseComObject(m_ConnectionPoint);
+				  m_ConnectionPoint = null;
+				  m_aEventSinkHelpers = null;
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
     }
 
 
@@ -392,6 +454,37 @@ namespace ImageUploaderControlLibrary {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+        
+        public void Finalize()
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IUploadPaneEvents_SinkHelper srcItfSinkHelper = ((_IUploadPaneEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+				  }
+				  Marshal.ReleaseComObject(m_ConnectionPoint);
+				  m_ConnectionPoint = null;
+				  m_aEventSinkHelpers = null;
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
     }
 
 
@@ -437,6 +530,37 @@ namespace ImageUploaderControlLibrary {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+        
+        public void Finalize()
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IUploadItemEvents_SinkHelper srcItfSinkHelper = ((_IUploadItemEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+				  }
+				  Marshal.ReleaseComObject(m_ConnectionPoint);
+				  m_ConnectionPoint = null;
+				  m_aEventSinkHelpers = null;
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
     }
 
 
@@ -482,5 +606,881 @@ namespace ImageUploaderControlLibrary {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+        
+        public void Finalize()
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IUploadItemsEvents_SinkHelper srcItfSinkHelper = ((_IUploadItemsEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+				  }
+				  Marshal.ReleaseComObject(m_ConnectionPoint);
+				  m_ConnectionPoint = null;
+				  m_aEventSinkHelpers = null;
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+    }
+
+
+    internal sealed partial class _IImageUploaderEvents_EventProvider : IDisposable
+    {
+        
+        /// <summary>
+        /// Same lazy connect scheme, but for the control's own events' connection point.
+        /// </summary>
+        private void Init()
+        {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
+            Guid GUID = new Guid(new byte[] {
+                        0xf0,
+                        0x73,
+                        0x3e,
+                        0x41,
+                        0x1d,
+                        0x68,
+                        2,
+                        0x49,
+                        0x93,
+                        0xc9,
+                        15,
+                        0xd2,
+                        0xe9,
+                        0x56,
+                        0xfd,
+                        0x96});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref GUID, out pCP);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        public void add_Progress(_IImageUploaderEvents_ProgressEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_ProgressDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_Progress(_IImageUploaderEvents_ProgressEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_ProgressDelegate != null) 
+								  && srcItfSinkHelper.m_ProgressDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_UploadFileCountChange(_IImageUploaderEvents_UploadFileCountChangeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_UploadFileCountChangeDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_UploadFileCountChange(_IImageUploaderEvents_UploadFileCountChangeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_UploadFileCountChangeDelegate != null) 
+								  && srcItfSinkHelper.m_UploadFileCountChangeDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_ViewChange(_IImageUploaderEvents_ViewChangeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_ViewChangeDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_ViewChange(_IImageUploaderEvents_ViewChangeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_ViewChangeDelegate != null) 
+								  && srcItfSinkHelper.m_ViewChangeDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_PaneResize(_IImageUploaderEvents_PaneResizeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_PaneResizeDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_PaneResize(_IImageUploaderEvents_PaneResizeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_PaneResizeDelegate != null) 
+								  && srcItfSinkHelper.m_PaneResizeDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_SelectionChange(_IImageUploaderEvents_SelectionChangeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_SelectionChangeDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_SelectionChange(_IImageUploaderEvents_SelectionChangeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_SelectionChangeDelegate != null) 
+								  && srcItfSinkHelper.m_SelectionChangeDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_InitComplete(_IImageUploaderEvents_InitCompleteEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_InitCompleteDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_InitComplete(_IImageUploaderEvents_InitCompleteEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_InitCompleteDelegate != null) 
+								  && srcItfSinkHelper.m_InitCompleteDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_BeforeUpload(_IImageUploaderEvents_BeforeUploadEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_BeforeUploadDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_BeforeUpload(_IImageUploaderEvents_BeforeUploadEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_BeforeUploadDelegate != null) 
+								  && srcItfSinkHelper.m_BeforeUploadDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_SortModeChange(_IImageUploaderEvents_SortModeChangeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_SortModeChangeDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_SortModeChange(_IImageUploaderEvents_SortModeChangeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_SortModeChangeDelegate != null) 
+								  && srcItfSinkHelper.m_SortModeChangeDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_BeforePackageUpload(_IImageUploaderEvents_BeforePackageUploadEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_BeforePackageUploadDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_BeforePackageUpload(_IImageUploaderEvents_BeforePackageUploadEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_BeforePackageUploadDelegate != null) 
+								  && srcItfSinkHelper.m_BeforePackageUploadDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_InnerComplete(_IImageUploaderEvents_InnerCompleteEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_InnerCompleteDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_InnerComplete(_IImageUploaderEvents_InnerCompleteEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_InnerCompleteDelegate != null) 
+								  && srcItfSinkHelper.m_InnerCompleteDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_AfterUpload(_IImageUploaderEvents_AfterUploadEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_AfterUploadDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_AfterUpload(_IImageUploaderEvents_AfterUploadEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_AfterUploadDelegate != null) 
+								  && srcItfSinkHelper.m_AfterUploadDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_Error(_IImageUploaderEvents_ErrorEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_ErrorDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_Error(_IImageUploaderEvents_ErrorEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_ErrorDelegate != null) 
+								  && srcItfSinkHelper.m_ErrorDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_FolderChange(_IImageUploaderEvents_FolderChangeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_FolderChangeDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_FolderChange(_IImageUploaderEvents_FolderChangeEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_FolderChangeDelegate != null) 
+								  && srcItfSinkHelper.m_FolderChangeDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void add_AfterPost(_IImageUploaderEvents_AfterPostEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  Init();
+				  }
+				  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = new _IImageUploaderEvents_SinkHelper();
+				  int cookie = 0;
+				  m_ConnectionPoint.Advise( srcItfSinkHelper, out cookie);
+				  srcItfSinkHelper.m_dwCookie = cookie;
+				  srcItfSinkHelper.m_AfterPostDelegate = Delegate;
+				  m_aEventSinkHelpers.Add(srcItfSinkHelper);
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public void remove_AfterPost(_IImageUploaderEvents_AfterPostEventHandler Delegate)
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_aEventSinkHelpers == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  if (((srcItfSinkHelper.m_AfterPostDelegate != null) 
+								  && srcItfSinkHelper.m_AfterPostDelegate.Equals(Delegate)))
+					  {
+						  m_aEventSinkHelpers.RemoveAt(index);
+						  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+						  if( Count > 1 ) 
+							  break;
+						  Marshal.ReleaseComObject(m_ConnectionPoint);
+						  m_ConnectionPoint = null;
+						  m_aEventSinkHelpers = null;
+						  break;
+					  }
+				  }
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        public _IImageUploaderEvents_EventProvider(object container)
+        {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+        }
+        
+        public void Dispose()
+        {
+            this.Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+        
+        public void Finalize()
+        {
+			  Monitor.Enter(this);
+			  try
+			  {
+				  if( m_ConnectionPoint == null )
+				  {
+					  return;
+				  }
+				  int Count = m_aEventSinkHelpers.Count;
+				  for (int index = 0; index < Count; index++)
+				  {
+					  _IImageUploaderEvents_SinkHelper srcItfSinkHelper = ((_IImageUploaderEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+					  m_ConnectionPoint.Unadvise(srcItfSinkHelper.m_dwCookie);
+				  }
+				  Marshal.ReleaseComObject(m_ConnectionPoint);
+				  m_ConnectionPoint = null;
+				  m_aEventSinkHelpers = null;
+			  }
+			  finally
+			  {
+				  Monitor.Exit(this);
+			  }
+        }
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
     }
 }

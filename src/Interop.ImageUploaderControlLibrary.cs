@@ -53,8 +53,60 @@ namespace ImageUploaderControlLibrary
 		void AfterPost([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string FileName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Response);
 	}
 
+	[System.Runtime.InteropServices.Guid("A77F884F-051B-4B0F-9B42-BE28D2CFCA24")]
+	[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+	[System.Runtime.InteropServices.ComImport()]
+	public interface _IThumbnailEvents
+	{
+		[System.Runtime.InteropServices.DispId(1)]
+		void InitComplete();
+		[System.Runtime.InteropServices.DispId(2)]
+		void Click();
+	}
+
+	[System.Runtime.InteropServices.Guid("59B01BD7-1BB9-4EFA-9DBE-BA21B9958F08")]
+	[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+	[System.Runtime.InteropServices.ComImport()]
+	public interface _IShellComboBoxEvents
+	{
+		[System.Runtime.InteropServices.DispId(1)]
+		void InitComplete();
+	}
+
+	[System.Runtime.InteropServices.Guid("6BF192E1-B139-433B-A53B-CCB155799C21")]
+	[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+	[System.Runtime.InteropServices.ComImport()]
+	public interface _IUploadPaneEvents
+	{
+		[System.Runtime.InteropServices.DispId(1)]
+		void InitComplete();
+	}
+
+	public delegate void _IThumbnailEvents_InitCompleteEventHandler();
+	public delegate void _IThumbnailEvents_ClickEventHandler();
+	public delegate void _IShellComboBoxEvents_InitCompleteEventHandler();
+	public delegate void _IUploadPaneEvents_InitCompleteEventHandler();
+	public delegate void _IImageUploaderEvents_ProgressEventHandler(string Status, int ProgressValue, int ValueMax, int Value, string StatusText);
+	public delegate void _IImageUploaderEvents_UploadFileCountChangeEventHandler();
+	public delegate void _IImageUploaderEvents_ViewChangeEventHandler(string Pane);
+	public delegate void _IImageUploaderEvents_PaneResizeEventHandler();
+	public delegate void _IImageUploaderEvents_SelectionChangeEventHandler();
+	public delegate void _IImageUploaderEvents_InitCompleteEventHandler();
+	public delegate int _IImageUploaderEvents_BeforeUploadEventHandler();
+	public delegate void _IImageUploaderEvents_SortModeChangeEventHandler(string Pane);
+	public delegate int _IImageUploaderEvents_BeforePackageUploadEventHandler();
+	public delegate void _IImageUploaderEvents_InnerCompleteEventHandler(string Status, string StatusText);
+	public delegate void _IImageUploaderEvents_AfterUploadEventHandler(string Response);
+	public delegate void _IImageUploaderEvents_ErrorEventHandler(int ErrorCode, int HttpErrorCode, string ErrorPage, string AdditionalInfo);
+	public delegate void _IImageUploaderEvents_FolderChangeEventHandler();
+	public delegate void _IImageUploaderEvents_AfterPostEventHandler(string FileName, string Response);
+
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public sealed partial class _IThumbnailEvents_SinkHelper
+		: _IThumbnailEvents
 	{
 		public void InitComplete()
 		{
@@ -82,10 +134,14 @@ namespace ImageUploaderControlLibrary
 			m_InitCompleteDelegate = null;
 			m_ClickDelegate = null;
 		}
+		public int m_dwCookie;
+		public _IThumbnailEvents_InitCompleteEventHandler m_InitCompleteDelegate;
+		public _IThumbnailEvents_ClickEventHandler m_ClickDelegate;
 	}
 
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public sealed partial class _IShellComboBoxEvents_SinkHelper
+		: _IShellComboBoxEvents
 	{
 		public void InitComplete()
 		{
@@ -99,10 +155,13 @@ namespace ImageUploaderControlLibrary
 			m_dwCookie = 0;
 			m_InitCompleteDelegate = null;
 		}
+		public int m_dwCookie;
+		public _IShellComboBoxEvents_InitCompleteEventHandler m_InitCompleteDelegate;
 	}
 
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public sealed partial class _IUploadPaneEvents_SinkHelper
+		: _IUploadPaneEvents
 	{
 		public void InitComplete()
 		{
@@ -116,6 +175,8 @@ namespace ImageUploaderControlLibrary
 			m_dwCookie = 0;
 			m_InitCompleteDelegate = null;
 		}
+		public int m_dwCookie;
+		public _IUploadPaneEvents_InitCompleteEventHandler m_InitCompleteDelegate;
 	}
 
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
@@ -129,6 +190,7 @@ namespace ImageUploaderControlLibrary
 		{
 			m_dwCookie = 0;
 		}
+		public int m_dwCookie;
 	}
 
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
@@ -141,6 +203,7 @@ namespace ImageUploaderControlLibrary
 		{
 			m_dwCookie = 0;
 		}
+		public int m_dwCookie;
 	}
 
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
@@ -285,5 +348,20 @@ namespace ImageUploaderControlLibrary
 			m_FolderChangeDelegate = null;
 			m_AfterPostDelegate = null;
 		}
+		public int m_dwCookie;
+		public _IImageUploaderEvents_ProgressEventHandler m_ProgressDelegate;
+		public _IImageUploaderEvents_UploadFileCountChangeEventHandler m_UploadFileCountChangeDelegate;
+		public _IImageUploaderEvents_ViewChangeEventHandler m_ViewChangeDelegate;
+		public _IImageUploaderEvents_PaneResizeEventHandler m_PaneResizeDelegate;
+		public _IImageUploaderEvents_SelectionChangeEventHandler m_SelectionChangeDelegate;
+		public _IImageUploaderEvents_InitCompleteEventHandler m_InitCompleteDelegate;
+		public _IImageUploaderEvents_BeforeUploadEventHandler m_BeforeUploadDelegate;
+		public _IImageUploaderEvents_SortModeChangeEventHandler m_SortModeChangeDelegate;
+		public _IImageUploaderEvents_BeforePackageUploadEventHandler m_BeforePackageUploadDelegate;
+		public _IImageUploaderEvents_InnerCompleteEventHandler m_InnerCompleteDelegate;
+		public _IImageUploaderEvents_AfterUploadEventHandler m_AfterUploadDelegate;
+		public _IImageUploaderEvents_ErrorEventHandler m_ErrorDelegate;
+		public _IImageUploaderEvents_FolderChangeEventHandler m_FolderChangeDelegate;
+		public _IImageUploaderEvents_AfterPostEventHandler m_AfterPostDelegate;
 	}
 }
