@@ -38,7 +38,7 @@ namespace ImageUploaderControlLibrary {
             // If the container has no connection point for this ID, the call throws and
             // m_ConnectionPoint stays null, so the next add retries Init.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref GUID, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -251,7 +251,7 @@ namespace ImageUploaderControlLibrary {
                         0x8f,
                         8});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref GUID, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -383,7 +383,7 @@ namespace ImageUploaderControlLibrary {
                         0x9c,
                         0x21});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref GUID, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -516,7 +516,7 @@ namespace ImageUploaderControlLibrary {
                         8,
                         0xe5});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref GUID, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -592,7 +592,7 @@ namespace ImageUploaderControlLibrary {
                         0x1b,
                         0x63});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref GUID, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -667,7 +667,7 @@ namespace ImageUploaderControlLibrary {
                         0xfd,
                         0x96});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref GUID, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
